@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public class MenuMain : MonoBehaviour {
+	public static int currentLevel;
+}
